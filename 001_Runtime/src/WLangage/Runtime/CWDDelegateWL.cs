@@ -93,6 +93,18 @@ namespace WLangage.Runtime
 		{
 		}
 
+		protected object ExecuteDelegate(System.Type type_retour)
+		{
+			return LiaisonInstance.Execute(m_nObjectID, m_nMethodID, type_retour);
+		}
+
+		protected void fWLDelegate(object src, System.EventArgs args)
+		{
+			Enter();
+			ExecuteDelegateEvents(src, args);
+			Exit();
+		}
+
 		public CWDDelegateWL()
 		{
 		}
