@@ -14,9 +14,11 @@ namespace RSA
         {
             try
             {
-                var DSA = new RSACryptoServiceProvider(_ikeySize);//1024 11 Bit => "The data is too large to be Encrypted!", you Need 2048 for more caracter
-                __publicPrivateKeyXML = DSA.ToXmlString(true); //Public and Private key
-                __publicOnlyKeyXML = DSA.ToXmlString(false);  //Public Only key
+                using (var DSA = new RSACryptoServiceProvider(_ikeySize))//1024 11 Bit => "The data is too large to be Encrypted!", you Need 2048 for more caracter
+                {
+                    __publicPrivateKeyXML = DSA.ToXmlString(true); //Public and Private key
+                    __publicOnlyKeyXML = DSA.ToXmlString(false);  //Public Only key
+                }
             }
             catch (CryptographicException e)
             {
