@@ -20,26 +20,20 @@ namespace WLangage.Runtime
 
 		public void AddHandlerToEvent(object EventSource, string sEvent)
 		{
-			object __el_Delegate = null;
-			System.Reflection.EventInfo __eit_Event;
-			System.Type __vit_Type;
-			__vit_Type = null;
-			__eit_Event = null;
-			__el_Delegate = null;
-			__vit_Type = (System.Type)(EventSource.GetType());
-			if (__vit_Type != (System.Type)null)
+			System.Type typeSource = EventSource.GetType();
+			if (typeSource != null)
 			{
 				// An unknown event name leaves GetEvent returning null, so the call does nothing
 				// and raises no error.
-				__eit_Event = (System.Reflection.EventInfo)(__vit_Type.GetEvent(sEvent));
-				if (__eit_Event != (System.Reflection.EventInfo)null)
+				System.Reflection.EventInfo eventInfo = typeSource.GetEvent(sEvent);
+				if (eventInfo != null)
 				{
 					// The parameterless GetDelegate returns null here, so nothing is attached
 					// unless a derived class overrides it.
-					__el_Delegate = GetDelegate();
-					if (__el_Delegate != null)
+					object oDelegate = GetDelegate();
+					if (oDelegate != null)
 					{
-						__eit_Event.AddEventHandler(EventSource, (System.Delegate)__el_Delegate);
+						eventInfo.AddEventHandler(EventSource, (System.Delegate)oDelegate);
 					}
 				}
 			}
@@ -47,22 +41,19 @@ namespace WLangage.Runtime
 
 		public virtual object GetDelegate(string sTypeDelegate)
 		{
-			object result = null;
-			System.Type __vit_Type = null;
-			result = GetDelegate();
+			object result = GetDelegate();
 			if (result == null)
 			{
 				// Passing true makes an unresolvable type name throw rather than return null.
-				__vit_Type = System.Type.GetType(sTypeDelegate, true);
-				result = System.Delegate.CreateDelegate(__vit_Type, this, "fWLDelegate");
+				System.Type typeDelegate = System.Type.GetType(sTypeDelegate, true);
+				result = System.Delegate.CreateDelegate(typeDelegate, this, "fWLDelegate");
 			}
 			return result;
 		}
 
 		public virtual object GetDelegate()
 		{
-			object result = null;
-			return result;
+			return null;
 		}
 
 		protected void Enter()
