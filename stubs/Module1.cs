@@ -5,13 +5,13 @@ using System.Runtime.InteropServices;
 
 internal static unsafe class Module1
 {
-    internal static void dbq(CWLBIN* A_0)
+    internal static void dbq(CWLBIN* pObject)
     {
-        Marshal.FreeHGlobal((IntPtr)A_0);
+        Marshal.FreeHGlobal((IntPtr)pObject);
     }
 
-    internal static void czj(NativeBlock* A_0)
+    internal static void czj(NativeBlock* pBlock)
     {
-        Marshal.FreeHGlobal((IntPtr)A_0);
+        Marshal.FreeHGlobal((IntPtr)pBlock);
     }
 }

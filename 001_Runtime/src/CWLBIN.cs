@@ -10,8 +10,8 @@ internal unsafe struct CWLBIN
 	/// <summary>
 	/// The 4-byte size must keep matching the native object the pointer refers to.
 	/// </summary>
-	public static void Release(CWLBIN* A_0)
+	public static void Release(CWLBIN* pObject)
 	{
-		Module1.dbq(A_0);
+		Module1.dbq(pObject);
 	}
 }

@@ -10,8 +10,8 @@ internal unsafe struct NativeBlock
     /// <summary>
     /// The 40-byte size must keep matching the native block the pointer refers to.
     /// </summary>
-    public static void Release(NativeBlock* A_0)
+    public static void Release(NativeBlock* pBlock)
     {
-        Module1.czj(A_0);
+        Module1.czj(pBlock);
     }
 }
