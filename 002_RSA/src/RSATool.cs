@@ -14,10 +14,10 @@ namespace RSA
         {
             try
             {
-                using (var DSA = new RSACryptoServiceProvider(_ikeySize))//1024 11 Bit => "The data is too large to be Encrypted!", you Need 2048 for more caracter
+                using (var RSA = new RSACryptoServiceProvider(_ikeySize))//1024 11 Bit => "The data is too large to be Encrypted!", you Need 2048 for more caracter
                 {
-                    __publicPrivateKeyXML = DSA.ToXmlString(true); //Public and Private key
-                    __publicOnlyKeyXML = DSA.ToXmlString(false);  //Public Only key
+                    __publicPrivateKeyXML = RSA.ToXmlString(true); //Public and Private key
+                    __publicOnlyKeyXML = RSA.ToXmlString(false);  //Public Only key
                 }
             }
             catch (CryptographicException e)
